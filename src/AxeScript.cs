@@ -1,0 +1,44 @@
+using UnityEngine;
+using System.Collections;
+
+public class AxeScript : MonoBehaviour {
+	private int A;
+	public int Z = 5;
+	public Animator Anim1;
+
+	// Use this for initialization
+	void Start ()
+	{
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+		StartCoroutine(AxeAnim(Z));
+	}
+	/// <summary>
+	/// Holds State 1 for t seconds, then State 0 for t seconds; A marks which half comes next.
+	/// </summary>
+	IEnumerator AxeAnim(int t)
+	{
+		if (A == 0) {
+			Anim1.SetInteger ("State", 1);
+			yield return new WaitForSeconds (t);
+			A = 1;
+		}
+		if (A == 1) {
+			Anim1.SetInteger ("State", 0);
+			yield return new WaitForSeconds (t);
+			A = 0;
+		}
+	}
+	void OnCollisionEnter(Collision Col) 
+	{
+		// Touching the axe zeroes the coin count and reloads the current level.
+		if (Col.gameObject.tag == "Ninja") {
+			Coins.Coin = 0;
+			Application.LoadLevel (Application.loadedLevel); 
+			Pause.ChartTime++;
+		}
+	}
+}

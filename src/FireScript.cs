@@ -1,0 +1,53 @@
+using UnityEngine;
+using System.Collections;
+
+public class FireScript : MonoBehaviour {
+	public bool IsOn;
+	public GameObject Fire;
+	public float T =2;
+	void Start ()
+	{
+	
+	}
+	void Update ()
+	{
+		if (IsOn==true)
+		{
+			Fire.gameObject.SetActive(true);
+			StartCoroutine (Wait (T));
+		}
+		
+		if (IsOn==false)
+		{
+			Fire.gameObject.SetActive(false);
+			StartCoroutine (Wait (T));
+		}	
+	}
+	void OnTriggerStay(Collider Col) 
+	{	
+		// With RingTypes 2, contact is ignored; otherwise touching live fire resets coins and
+		// reloads.
+		if(Col.gameObject.tag =="Ninja" && IsOn == true && MainMenu1.RingTypes != 2)
+		{
+			Coins.Coin = 0;
+			Application.LoadLevel(Application.loadedLevel); 
+			Pause.ChartTime++;
+		}
+	}
+	/// <summary>
+	/// Waits t seconds in the current state, then flips IsOn.
+	/// </summary>
+	IEnumerator Wait (float t)
+	{
+		if (IsOn==true)
+		{
+			yield return new WaitForSeconds(t);
+			IsOn=false;
+		}
+		if (IsOn ==false)
+		{
+			yield return new WaitForSeconds(t);
+			IsOn=true;
+		}
+	}
+}
