@@ -130,6 +130,7 @@ public class Player
             return "";
         }
         string rest = line.Trim().Substring(words[0].Length).Trim();
+        int loads = engine.loads;
         float x, y;
         switch (words[0])
         {
@@ -178,6 +179,11 @@ public class Player
                 break;
             default:
                 return "commands: show, click NAME, click X Y, esc, tilt X Y, touch NAME, wait SECONDS, load SCENE, quit\n";
+        }
+        if (engine.loads != loads && !engine.quit)
+        {
+            // The new scene starts and draws before the player shows it.
+            engine.Frame();
         }
         return State();
     }

@@ -1,5 +1,6 @@
 // Stand-in for the Chartboost SDK (ChartboostSDK.CBExternal, Chartboost, CBLocation): no ad network
-// here. A cache call makes an ad ready at its location; a show prints one line and uses it up.
+// here. A cache call makes an ad ready at its location; once initialised, a show prints one line
+// and uses up the ad cached there.
 using System;
 using System.Collections.Generic;
 
@@ -57,20 +58,16 @@ namespace ChartboostSDK
             Show(moreApps, "more-games page", location);
         }
 
+        /// <summary>Shows an ad, using up the one cached at that location if there is one.</summary>
         internal static void Show(HashSet<string> cached, string what, CBLocation location)
         {
             if (!initialised)
             {
                 Console.WriteLine("ad: Chartboost was not initialised; cannot show the " + what);
+                return;
             }
-            else if (!cached.Remove(location.ToString()))
-            {
-                Console.WriteLine("ad: no Chartboost " + what + " cached at " + location);
-            }
-            else
-            {
-                Console.WriteLine("ad: Chartboost " + what + " shown at " + location);
-            }
+            cached.Remove(location.ToString());
+            Console.WriteLine("ad: Chartboost " + what + " shown at " + location);
         }
     }
 

@@ -33,6 +33,7 @@ namespace UnityEngine
         public int loadedLevel;
         public string loadedLevelName;
         public bool quit;
+        public int loads;
         public Vector3 acceleration;
 
         internal KeyCode key;
@@ -87,6 +88,7 @@ namespace UnityEngine
                     Remove(gameObject);
                 }
             }
+            loads++;
             loadedLevel = Array.IndexOf(buildList, name);
             loadedLevelName = name;
             build(name);
