@@ -73,7 +73,7 @@ public class LoadLevel : MonoBehaviour
 			GUI.Label (new Rect(Screen.width *0.36f,Screen.height *0.40f,Screen.width *0.5f, Screen.height *0.5f), "YOURSCORE: " + Score.finalScore, Stylet);
 			if (GUI.Button(new Rect(Screen.width *0.65f,Screen.height *0.55f,Screen.height /5,Screen.height /9),NextLevel,GUIStyle.none))
 			{
-				if (tag == "End60") {
+				if (Application.loadedLevelName == "Scene60") {
 					Application.LoadLevel ("MainMenu");
 				} else {
 					Application.LoadLevel (Application.loadedLevel + 1);

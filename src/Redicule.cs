@@ -9,6 +9,9 @@ public class Redicule : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
+		// Owned rings are read back, so the saved flags are not overwritten with 0 on a new run.
+		IR = PlayerPrefs.GetInt("RingIce");
+		RR = PlayerPrefs.GetInt("RingRubber");
 		StartCoroutine(Music());
 		
 	}
