@@ -39,7 +39,7 @@ public class RuleTests
     }
 
     [Fact]
-    public void BoughtRingShowsOnTheBallOnlyOnItsPage()
+    public void BoughtRingShowsOnTheBallOnItsPage()
     {
         Player player = Game.Start(Game.NewPrefs("RingIce=1"));
         player.Play("click ButtOptions", "click RingSelectQ", "click NextScreenB", "esc", "click ButtPlay", "click Level1t", "wait 0.02");
