@@ -3,6 +3,8 @@ using System.Collections;
 
 public class AxeScript : MonoBehaviour {
 	private int A;
+	// True while a swing cycle runs, so Update starts the next one only when it ends.
+	private bool Swinging;
 	public int Z = 5;
 	public Animator Anim1;
 
@@ -14,13 +16,14 @@ public class AxeScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
 	{
-		StartCoroutine(AxeAnim(Z));
+		if (!Swinging) StartCoroutine(AxeAnim(Z));
 	}
 	/// <summary>
 	/// Holds State 1 for t seconds, then State 0 for t seconds; A marks which half comes next.
 	/// </summary>
 	IEnumerator AxeAnim(int t)
 	{
+		Swinging = true;
 		if (A == 0) {
 			Anim1.SetInteger ("State", 1);
 			yield return new WaitForSeconds (t);
@@ -31,6 +34,7 @@ public class AxeScript : MonoBehaviour {
 			yield return new WaitForSeconds (t);
 			A = 0;
 		}
+		Swinging = false;
 	}
 	void OnCollisionEnter(Collision Col) 
 	{

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public class DontDestroy : MonoBehaviour
 {
+	// The copy that is kept; a copy that a later load of its scene brings is destroyed.
+	private static GameObject Kept;
 
 	void Awake()
 	{
@@ -10,7 +12,13 @@ public class DontDestroy : MonoBehaviour
 
 	void Start ()
 	{
-		// Keeps this object alive across scene loads, including level reloads.
+		// Keeps this object alive across scene loads, including level reloads, and only once.
+		if (Kept != null && Kept != transform.gameObject)
+		{
+			Destroy (transform.gameObject);
+			return;
+		}
+		Kept = transform.gameObject;
 		DontDestroyOnLoad (transform.gameObject);
 	}
 	

@@ -6,6 +6,8 @@ public class ElectricScipt : MonoBehaviour {
 	public bool IsOn;
 	public GameObject ElecTT;
 	public float T =2;
+	// True while Wait runs, so Update starts the next switch only when it ends.
+	private bool Waiting;
 
 	void Start ()
 	{
@@ -17,13 +19,13 @@ public class ElectricScipt : MonoBehaviour {
 	if (IsOn==true)
 	{
 		ElecTT.gameObject.SetActive(true);
-	   StartCoroutine (Wait (T));
+	   if (!Waiting) StartCoroutine (Wait (T));
 	}
 	
 	if (IsOn==false)
 	{
 	ElecTT.gameObject.SetActive(false);
-	   StartCoroutine (Wait (T));
+	   if (!Waiting) StartCoroutine (Wait (T));
 	}	
 }
 	void OnTriggerStay(Collider Col) 
@@ -42,6 +44,7 @@ public class ElectricScipt : MonoBehaviour {
 	/// </summary>
 	IEnumerator Wait (float t)
 	{
+		Waiting = true;
 		if (IsOn==true)
 		{
 			yield return new WaitForSeconds(t);
@@ -52,6 +55,7 @@ public class ElectricScipt : MonoBehaviour {
 			yield return new WaitForSeconds(t);
 			IsOn=true;
 		}
+		Waiting = false;
 	}
 		
 }

@@ -5,6 +5,8 @@ public class FireScript : MonoBehaviour {
 	public bool IsOn;
 	public GameObject Fire;
 	public float T =2;
+	// True while Wait runs, so Update starts the next switch only when it ends.
+	private bool Waiting;
 	void Start ()
 	{
 	
@@ -14,13 +16,13 @@ public class FireScript : MonoBehaviour {
 		if (IsOn==true)
 		{
 			Fire.gameObject.SetActive(true);
-			StartCoroutine (Wait (T));
+			if (!Waiting) StartCoroutine (Wait (T));
 		}
 		
 		if (IsOn==false)
 		{
 			Fire.gameObject.SetActive(false);
-			StartCoroutine (Wait (T));
+			if (!Waiting) StartCoroutine (Wait (T));
 		}	
 	}
 	void OnTriggerStay(Collider Col) 
@@ -39,6 +41,7 @@ public class FireScript : MonoBehaviour {
 	/// </summary>
 	IEnumerator Wait (float t)
 	{
+		Waiting = true;
 		if (IsOn==true)
 		{
 			yield return new WaitForSeconds(t);
@@ -49,5 +52,6 @@ public class FireScript : MonoBehaviour {
 			yield return new WaitForSeconds(t);
 			IsOn=true;
 		}
+		Waiting = false;
 	}
 }

@@ -51,7 +51,8 @@ public class LoadLevel : MonoBehaviour
 		// Needs a trigger tagged End plus the scene name from index 5, e.g. Stage12 needs End12.
 		if (tag == ("End"+ Application.loadedLevelName.Substring(5)))
 		{
-			// Freezes play behind the score screen; Start sets the scale back to 1.
+			// Freezes play behind the score screen; Start sets the scale back to 1 in the next
+			// level, and the buttons to the main menu set it themselves.
 			Time.timeScale = 0;
 			Level = (int.Parse(Application.loadedLevelName.Substring(5))+1);
 			
@@ -74,6 +75,7 @@ public class LoadLevel : MonoBehaviour
 			if (GUI.Button(new Rect(Screen.width *0.65f,Screen.height *0.55f,Screen.height /5,Screen.height /9),NextLevel,GUIStyle.none))
 			{
 				if (Application.loadedLevelName == "Scene60") {
+					Time.timeScale = 1;
 					Application.LoadLevel ("MainMenu");
 				} else {
 					Application.LoadLevel (Application.loadedLevel + 1);
@@ -86,6 +88,7 @@ public class LoadLevel : MonoBehaviour
 				}
  				if (GUI.Button(new Rect(Screen.width *0.45f,Screen.height *0.55f,Screen.height /5,Screen.height /9),MainMenu,GUIStyle.none))
 				{
+				   Time.timeScale = 1;
 				   Application.LoadLevel("MainMenu");
  	             }
 

@@ -607,12 +607,12 @@ public class MainMenu1 : MonoBehaviour
         // -1 is Unity's SleepTimeout.NeverSleep, so the device screen stays on while this menu is
         // running.
         Screen.sleepTimeout = -1;
-        // The exit dialog is closed on key-down and opened on key-up. Because of these different
-        // edges, the release that opens the dialog can't also close it in the same frame, and the
-        // next press closes it.
+        // The exit dialog is opened and closed on key-up. The two are if and else, so the release
+        // that opens the dialog can't also close it in the same frame, and the next release
+        // closes it.
         if (Exiting)
         {
-            if (Input.GetKeyDown(KeyCode.Escape))
+            if (Input.GetKeyUp(KeyCode.Escape))
             {
                 Exiting = false;
             }

@@ -243,10 +243,16 @@ public class Pause : MonoBehaviour {
 							
 				
 							Coins.Coin =0;
+							// timeScale is restored before loading, as the Main Menu button does.
+							Time.timeScale = 1;
 						
 							// The next scene is taken by build index, so levels must be in build
-							// order.
+							// order; after the last level, the main menu.
+							if (Application.loadedLevelName == "Scene60") {
+								Application.LoadLevel ("MainMenu");
+							} else {
 							Application.LoadLevel(Application.loadedLevel+1);
+							}
 					}
 				}
 				

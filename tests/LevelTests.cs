@@ -57,6 +57,7 @@ public class LevelTests
         Assert.Equal(3, MainMenu1.unlocklevel);
         player.Play("touch End", "click MainMenu");
         Assert.Equal("MainMenu", player.engine.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]
@@ -66,6 +67,7 @@ public class LevelTests
         player.Play("click ButtPlay", "click NextScreen", "click NextScreen", "click NextScreen", "click NextScreen", "click NextScreen");
         player.Play("click Level60t", "touch End", "click Next");
         Assert.Equal("MainMenu", player.engine.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
         Assert.Equal(61, MainMenu1.unlocklevel);
     }
 
@@ -76,6 +78,8 @@ public class LevelTests
         player.Play("touch FireTrap", "touch ElectricTrap");
         Assert.Equal(0, Pause.ChartTime);
         player.Play("wait 2.5");
+        // One switch per trap and one swing run at a time, beside the menu music's wait.
+        Assert.Equal(4, player.engine.coroutines);
         Assert.True(player.Find("Fire").activeSelf);
         Assert.True(player.Find("ElecTT").activeSelf);
         Assert.Equal(1, player.Find("Axe").GetComponent<Animator>().GetInteger("State"));
@@ -132,6 +136,10 @@ public class LevelTests
         Assert.Equal(11, MainMenu1.UsedDiamonds);
         Assert.Equal(2, MainMenu1.unlocklevel);
         Assert.Equal("Scene2", player.engine.loadedLevelName);
+        player = Game.Start(Game.NewPrefs("Levels=60"), "Scene60");
+        player.Play("esc", "click skip", "click YES");
+        Assert.Equal("MainMenu", player.engine.loadedLevelName);
+        Assert.Equal(1, Time.timeScale);
     }
 
     [Fact]

@@ -223,6 +223,9 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>How many coroutines are running.</summary>
+        public int coroutines { get { return routines.Count; } }
+
         internal void StartCoroutine(MonoBehaviour owner, IEnumerator body)
         {
             Routine routine = new Routine { owner = owner, body = body };
