@@ -251,7 +251,7 @@ public class Pause : MonoBehaviour {
 							if (Application.loadedLevelName == "Scene60") {
 								Application.LoadLevel ("MainMenu");
 							} else {
-							Application.LoadLevel(Application.loadedLevel+1);
+								Application.LoadLevel(Application.loadedLevel+1);
 							}
 					}
 				}
