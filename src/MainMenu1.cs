@@ -321,7 +321,7 @@ public class MainMenu1 : MonoBehaviour
         BoughtDiamonds = PlayerPrefs.GetInt("BoughtDiamonds");
         // Resources.Load returns null when no font asset has this name. The style then falls back
         // to the default GUI font.
-        FOntX = (Resources.Load("CFSamuraiBob", typeof(Font)) as Font);
+        FOntX = Resources.Load<Font>("CFSamuraiBob");
         // The SDK is initialised before any cache call. The interstitial and the more-games page
         // are cached up front so that hasMoreApps can already be true the first time the player
         // presses Escape, the more-games button or the exit button.
@@ -359,7 +359,7 @@ public class MainMenu1 : MonoBehaviour
         // unlocklevel 25, BoughtDiamonds 5 and UsedDiamonds 0 give 40, which is enough for either
         // ring. A purchase in OnGUI raises UsedDiamonds, and the lower balance appears from the
         // next frame onward.
-        RemainingDiamonds = unlocklevel + BoughtDiamonds - UsedDiamonds + 10 - 0;
+        RemainingDiamonds = unlocklevel + BoughtDiamonds - UsedDiamonds + 10;
         // Font size scales with screen width. For example, an 800-pixel width gives RoundToInt(800
         // × 5 × 0.01) = 40.
         Stylet.fontSize = Mathf.RoundToInt(Screen.width * FS * 0.01f);

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's object model: Object, GameObject, Component, MonoBehaviour, the
 // components src/ uses and Resources. Only the members that src/ calls; Engine.cs runs them.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -178,13 +177,6 @@ namespace UnityEngine
         public static T Load<T>(string path) where T : Object, new()
         {
             return new T { name = path };
-        }
-
-        public static Object Load(string path, Type systemTypeInstance)
-        {
-            Object asset = (Object)Activator.CreateInstance(systemTypeInstance);
-            asset.name = path;
-            return asset;
         }
     }
 }
