@@ -604,9 +604,8 @@ public class MainMenu1 : MonoBehaviour
         {
             Level60 = true;
         }
-        // -1 is Unity's SleepTimeout.NeverSleep, so the device screen stays on while this menu is
-        // running.
-        Screen.sleepTimeout = -1;
+        // The device screen stays on while this menu is running.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // The exit dialog is opened and closed on key-up. The two are if and else, so the release
         // that opens the dialog can't also close it in the same frame, and the next release
         // closes it.

@@ -57,8 +57,8 @@ public class MyTry : MonoBehaviour {
 			renderer.material = Ninja;
 		}
 		
-		// A value of -1 keeps the screen from dimming while the player tilts the device.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming while the player tilts the device.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		//Ring Display
 		if (MainMenu1.RingTypes == 2 && MainMenu1.BoughtDiamondsIce ==true )

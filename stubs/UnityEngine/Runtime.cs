@@ -94,6 +94,11 @@ namespace UnityEngine
         public static int sleepTimeout;
     }
 
+    public static class SleepTimeout
+    {
+        public const int NeverSleep = -1;
+    }
+
     public static class Input
     {
         public static Vector3 acceleration { get { return Engine.current.acceleration; } }
