@@ -1,4 +1,5 @@
 using UnityEngine;
+using ChartboostSDK;
 
 /// <summary>
 /// Menu screen driven by two loops: Update refreshes the saved progress, the diamond balance and
@@ -325,9 +326,9 @@ public class MainMenu1 : MonoBehaviour
         // The SDK is initialised before any cache call. The interstitial and the more-games page
         // are cached up front so that hasMoreApps can already be true the first time the player
         // presses Escape, the more-games button or the exit button.
-        ChartboostSDK.CBExternal.init();
-        ChartboostSDK.CBExternal.cacheInterstitial(ChartboostSDK.CBLocation.Default);
-        ChartboostSDK.CBExternal.cacheMoreApps(ChartboostSDK.CBLocation.Default);
+        CBExternal.init();
+        CBExternal.cacheInterstitial(CBLocation.Default);
+        CBExternal.cacheMoreApps(CBLocation.Default);
     }
 
     /// <summary>
@@ -622,13 +623,13 @@ public class MainMenu1 : MonoBehaviour
             // requests a cache for next time. Either way, it then raises the exit dialog.
             if (State == 1)
             {
-                if (ChartboostSDK.CBExternal.hasMoreApps(ChartboostSDK.CBLocation.Default))
+                if (CBExternal.hasMoreApps(CBLocation.Default))
                 {
-                    ChartboostSDK.CBExternal.showMoreApps(ChartboostSDK.CBLocation.Default);
+                    CBExternal.showMoreApps(CBLocation.Default);
                 }
                 else
                 {
-                    ChartboostSDK.CBExternal.cacheMoreApps(ChartboostSDK.CBLocation.Default);
+                    CBExternal.cacheMoreApps(CBLocation.Default);
                 }
                 Exiting = true;
             }
@@ -714,13 +715,13 @@ public class MainMenu1 : MonoBehaviour
                 // request a cache so a later press can show it.
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.05f, Screen.width * 0.18f, Screen.height * 0.18f), MoreGames, GUIStyle.none))
                 {
-                    if (ChartboostSDK.CBExternal.hasMoreApps(ChartboostSDK.CBLocation.Default))
+                    if (CBExternal.hasMoreApps(CBLocation.Default))
                     {
-                        ChartboostSDK.CBExternal.showMoreApps(ChartboostSDK.CBLocation.Default);
+                        CBExternal.showMoreApps(CBLocation.Default);
                     }
                     else
                     {
-                        ChartboostSDK.CBExternal.cacheMoreApps(ChartboostSDK.CBLocation.Default);
+                        CBExternal.cacheMoreApps(CBLocation.Default);
                     }
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.54f, Screen.width * 0.35f, Screen.height * 0.35f), ButtPlay, GUIStyle.none))
@@ -754,13 +755,13 @@ public class MainMenu1 : MonoBehaviour
                     audio.Play();
                     Exiting = true;
 
-                    if (ChartboostSDK.CBExternal.hasMoreApps(ChartboostSDK.CBLocation.Default))
+                    if (CBExternal.hasMoreApps(CBLocation.Default))
                     {
-                        ChartboostSDK.CBExternal.showMoreApps(ChartboostSDK.CBLocation.Default);
+                        CBExternal.showMoreApps(CBLocation.Default);
                     }
                     else
                     {
-                        ChartboostSDK.CBExternal.cacheMoreApps(ChartboostSDK.CBLocation.Default);
+                        CBExternal.cacheMoreApps(CBLocation.Default);
                     }
                 }
                 // The social buttons open an external browser or app through Application.OpenURL.
