@@ -11,18 +11,18 @@ public class LoadLevel : MonoBehaviour
 	public Texture ReloadLevel;
 	public Texture MainMenu;
 	private int L = 1;
-	private GUIStyle Stylet;
+	private GUIStyle LabelStyle;
 	public int FS;
-	private Font FOntX;
+	private Font LabelFont;
 	void Start ()
 	{
 		EndingTex = Resources.Load<Texture> ("SCORE_BG"); 
 		NextLevel = Resources.Load<Texture> ("Next"); 
-		FOntX = Resources.Load<Font> ("CFSamuraiBob"); 
+		LabelFont = Resources.Load<Font> ("CFSamuraiBob"); 
 		IsEnding = false;
 		Time.timeScale = 1;
-		Stylet = new GUIStyle ();
-		Stylet.normal.textColor = Color.grey;
+		LabelStyle = new GUIStyle ();
+		LabelStyle.normal.textColor = Color.grey;
 		FS = 5;
 	}
 	void Update ()
@@ -37,8 +37,8 @@ public class LoadLevel : MonoBehaviour
 			PortalOpne.gameObject.SetActive(true);
 	 	  }
 		// Font size is FS percent of screen width: 1920 wide with FS 5 gives 96.
-		Stylet.fontSize = Mathf.RoundToInt (Screen.width * FS * 0.01f);
-		Stylet.font = FOntX;
+		LabelStyle.fontSize = Mathf.RoundToInt (Screen.width * FS * 0.01f);
+		LabelStyle.font = LabelFont;
 	}
 	
 	void OnTriggerEnter(Collider col)
@@ -71,7 +71,7 @@ public class LoadLevel : MonoBehaviour
 		if (IsEnding)
 		{	
 			GUI.DrawTexture(new Rect(Screen.width *0.1f,Screen.height *0.1f,Screen.width *0.8f,Screen.height *0.8f),EndingTex);
-			GUI.Label (new Rect(Screen.width *0.36f,Screen.height *0.40f,Screen.width *0.5f, Screen.height *0.5f), "YOURSCORE: " + Score.finalScore, Stylet);
+			GUI.Label (new Rect(Screen.width *0.36f,Screen.height *0.40f,Screen.width *0.5f, Screen.height *0.5f), "YOURSCORE: " + Score.finalScore, LabelStyle);
 			if (GUI.Button(new Rect(Screen.width *0.65f,Screen.height *0.55f,Screen.height /5,Screen.height /9),NextLevel,GUIStyle.none))
 			{
 				if (Application.loadedLevelName == "Scene60") {

@@ -11,11 +11,11 @@ using ChartboostSDK;
 public class MainMenu1 : MonoBehaviour
 {
     /// <summary>
-    /// Text colour for Stylet. It is copied into the style once in Start, so changing Col later in
+    /// Text colour for LabelStyle. It is copied into the style once in Start, so changing Col later in
     /// the Inspector has no effect until the object starts again.
     /// </summary>
     public Color Col = Color.grey;
-    private GUIStyle Stylet;
+    private GUIStyle LabelStyle;
     /// <summary>
     /// Font size as a percent of screen width. Update overwrites it with 5 every frame, so an
     /// Inspector value never survives.
@@ -306,7 +306,7 @@ public class MainMenu1 : MonoBehaviour
     public bool Level58;
     public bool Level59;
     public bool Level60;
-    private Font FOntX;
+    private Font LabelFont;
 
     /// <summary>
     /// Runs once before the first frame. Saved values are read here. PlayerPrefs.GetInt returns 0
@@ -315,14 +315,14 @@ public class MainMenu1 : MonoBehaviour
     /// </summary>
     private void Start()
     {
-        Stylet = new GUIStyle();
-        Stylet.normal.textColor = Col;
+        LabelStyle = new GUIStyle();
+        LabelStyle.normal.textColor = Col;
         unlocklevel = PlayerPrefs.GetInt("Levels");
         UsedDiamonds = PlayerPrefs.GetInt("UsedDiamonds");
         BoughtDiamonds = PlayerPrefs.GetInt("BoughtDiamonds");
         // Resources.Load returns null when no font asset has this name. The style then falls back
         // to the default GUI font.
-        FOntX = Resources.Load<Font>("CFSamuraiBob");
+        LabelFont = Resources.Load<Font>("CFSamuraiBob");
         // The SDK is initialised before any cache call. The interstitial and the more-games page
         // are cached up front so that hasMoreApps can already be true the first time the player
         // presses Escape, the more-games button or the exit button.
@@ -346,7 +346,7 @@ public class MainMenu1 : MonoBehaviour
         RubberRingTaken = PlayerPrefs.GetInt("RingRubber");
         // The font is assigned here rather than in Start. This runs every frame, so it is always
         // set before OnGUI draws the first label.
-        Stylet.font = FOntX;
+        LabelStyle.font = LabelFont;
         if (IceRingTaken == 1)
         {
             BoughtDiamondsIce = true;
@@ -363,7 +363,7 @@ public class MainMenu1 : MonoBehaviour
         RemainingDiamonds = unlocklevel + BoughtDiamonds - UsedDiamonds + 10;
         // Font size scales with screen width. For example, an 800-pixel width gives RoundToInt(800
         // × 5 × 0.01) = 40.
-        Stylet.fontSize = Mathf.RoundToInt(Screen.width * FS * 0.01f);
+        LabelStyle.fontSize = Mathf.RoundToInt(Screen.width * FS * 0.01f);
         // The sound toggle in OnGUI only changes hSliderValueS. This line is what actually mutes
         // or unmutes this object's AudioSource, which plays the button clicks.
         audio.volume = hSliderValueS;
@@ -843,7 +843,7 @@ public class MainMenu1 : MonoBehaviour
             GUI.DrawTexture(new Rect(Screen.width * 0.66f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
             // RemainingDiamonds comes from the last Update, so it lags one frame behind a purchase
             // made on this screen.
-            GUI.Label(new Rect(Screen.width * 0.7f, Screen.height * 0.03f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+            GUI.Label(new Rect(Screen.width * 0.7f, Screen.height * 0.03f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
             Displayz.gameObject.SetActive(true);
             // Character carousel. Each page swaps the materials on the three display objects. The
             // Back button appears only when that character is available. Otherwise the locked
@@ -1243,7 +1243,7 @@ public class MainMenu1 : MonoBehaviour
             {
                 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), SelectionMenu1);
                 GUI.DrawTexture(new Rect(Screen.width * 0.82f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
-                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
                 if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.03f, Screen.width / 8, Screen.height / 8), Back, GUIStyle.none))
                 {
                     audio.Play();
@@ -1411,7 +1411,7 @@ public class MainMenu1 : MonoBehaviour
             {
                 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), SelectionMenu2);
                 GUI.DrawTexture(new Rect(Screen.width * 0.82f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
-                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
                 if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.03f, Screen.width / 8, Screen.height / 8), Back, GUIStyle.none))
                 {
                     audio.Play();
@@ -1575,7 +1575,7 @@ public class MainMenu1 : MonoBehaviour
             {
                 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), SelectionMenu3);
                 GUI.DrawTexture(new Rect(Screen.width * 0.82f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
-                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
                 if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.03f, Screen.width / 8, Screen.height / 8), Back, GUIStyle.none))
                 {
                     audio.Play();
@@ -1738,7 +1738,7 @@ public class MainMenu1 : MonoBehaviour
             {
                 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), SelectionMenu4);
                 GUI.DrawTexture(new Rect(Screen.width * 0.82f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
-                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
                 if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.03f, Screen.width / 8, Screen.height / 8), Back, GUIStyle.none))
                 {
                     audio.Play();
@@ -1900,7 +1900,7 @@ public class MainMenu1 : MonoBehaviour
             {
                 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), SelectionMenu5);
                 GUI.DrawTexture(new Rect(Screen.width * 0.82f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
-                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
                 if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.03f, Screen.width / 8, Screen.height / 8), Back, GUIStyle.none))
                 {
                     audio.Play();
@@ -2062,7 +2062,7 @@ public class MainMenu1 : MonoBehaviour
             {
                 GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), SelectionMenu6);
                 GUI.DrawTexture(new Rect(Screen.width * 0.82f, Screen.height * 0.05f, Screen.height * 0.08f, Screen.height * 0.05f), DiamondTex);
-                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, Stylet);
+                GUI.Label(new Rect(Screen.width * 0.86f, Screen.height * 0.025f, Screen.height * 0.08f, Screen.height * 0.05f), " X " + RemainingDiamonds, LabelStyle);
                 if (GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.03f, Screen.width / 8, Screen.height / 8), Back, GUIStyle.none))
                 {
                     audio.Play();

@@ -38,10 +38,10 @@ public class Pause : MonoBehaviour {
 	public static int UD;
 	
 	private Texture DiamondText;
-	private GUIStyle Stylet;
+	private GUIStyle LabelStyle;
 	
 	private int FS;
-	private Font FOntX;
+	private Font LabelFont;
 		
 	// Use this for initialization
 	void Start () {
@@ -53,11 +53,11 @@ public class Pause : MonoBehaviour {
 		SkipBackF = Resources.Load<Texture>("skip menu 2");
 		SkipLevel = Resources.Load<Texture>("skip");
 		DiamondText= Resources.Load<Texture>("Diamond") ;
-		FOntX = Resources.Load<Font>("CFSamuraiBob");
+		LabelFont = Resources.Load<Font>("CFSamuraiBob");
 		
-		Stylet = new GUIStyle();
+		LabelStyle = new GUIStyle();
 		
-		Stylet.normal.textColor=Color.black;
+		LabelStyle.normal.textColor=Color.black;
 		
 		HeyzapAds.start("YOUR_HEYZAP_PUBLISHER_ID_B", HeyzapAds.FLAG_NO_OPTIONS);
 		
@@ -67,8 +67,8 @@ public class Pause : MonoBehaviour {
 	void Update () {
 		
 		// Font size scales with screen width, e.g. 1080 px wide at FS 5 gives 54.
-		Stylet.fontSize =Mathf.RoundToInt(Screen.width*FS*0.01f);
-		Stylet.font=FOntX;
+		LabelStyle.fontSize =Mathf.RoundToInt(Screen.width*FS*0.01f);
+		LabelStyle.font=LabelFont;
 		
 		
 		
@@ -171,7 +171,7 @@ public class Pause : MonoBehaviour {
 			
 				GUI.DrawTexture (new Rect (Screen.width *0.22f, Screen.height * 0.31f,Screen.width *0.1f, Screen.height *0.1f),DiamondText); //Remaining
 			
-				GUI.Label (new Rect (Screen.width *0.32f, Screen.height *0.31f,Screen.width *0.1f, Screen.height *0.1f), "x " + RemainingDiamonds,Stylet);
+				GUI.Label (new Rect (Screen.width *0.32f, Screen.height *0.31f,Screen.width *0.1f, Screen.height *0.1f), "x " + RemainingDiamonds,LabelStyle);
 			
 			if (WannaSkip==false){
 				//Resume button
