@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 public class AxeScript : MonoBehaviour {
-	private int A;
+	private int NextHalf;
 	// True while a swing cycle runs, so Update starts the next one only when it ends.
 	private bool Swinging;
 	public int Z = 5;
@@ -19,20 +19,20 @@ public class AxeScript : MonoBehaviour {
 		if (!Swinging) StartCoroutine(AxeAnim(Z));
 	}
 	/// <summary>
-	/// Holds State 1 for t seconds, then State 0 for t seconds; A marks which half comes next.
+	/// Holds State 1 for t seconds, then State 0 for t seconds; NextHalf marks which half comes next.
 	/// </summary>
 	IEnumerator AxeAnim(int t)
 	{
 		Swinging = true;
-		if (A == 0) {
+		if (NextHalf == 0) {
 			Anim1.SetInteger ("State", 1);
 			yield return new WaitForSeconds (t);
-			A = 1;
+			NextHalf = 1;
 		}
-		if (A == 1) {
+		if (NextHalf == 1) {
 			Anim1.SetInteger ("State", 0);
 			yield return new WaitForSeconds (t);
-			A = 0;
+			NextHalf = 0;
 		}
 		Swinging = false;
 	}

@@ -10,7 +10,6 @@ public class LoadLevel : MonoBehaviour
 	private Texture NextLevel;
 	public Texture ReloadLevel;
 	public Texture MainMenu;
-	private int L = 1;
 	private GUIStyle LabelStyle;
 	public int FS;
 	private Font LabelFont;
@@ -27,8 +26,7 @@ public class LoadLevel : MonoBehaviour
 	}
 	void Update ()
 	{	
-		L = MainMenu1.unlocklevel;
-		PlayerPrefs.SetInt("Levels", L);
+		PlayerPrefs.SetInt("Levels", MainMenu1.unlocklevel);
 		PlayerPrefs.Save();
 	  	// The portal opens only while exactly three coins are held.
 	  	if (Coins.Coin == 3 ) 
@@ -48,7 +46,7 @@ public class LoadLevel : MonoBehaviour
 	}
 	void LevelEnding(string tag)
 	{
-		// Needs a trigger tagged End plus the scene name from index 5, e.g. Stage12 needs End12.
+		// Needs a trigger tagged End plus the scene name from index 5, e.g. Scene12 needs End12.
 		if (tag == ("End"+ Application.loadedLevelName.Substring(5)))
 		{
 			// Freezes play behind the score screen; Start sets the scale back to 1 in the next
