@@ -11,8 +11,8 @@ using ChartboostSDK;
 public class MainMenu1 : MonoBehaviour
 {
     /// <summary>
-    /// Text colour for LabelStyle. It is copied into the style once in Start, so changing Col later in
-    /// the Inspector has no effect until the object starts again.
+    /// Text colour for LabelStyle. It is copied into the style once in Start, so changing Col later
+    /// in the Inspector has no effect until the object starts again.
     /// </summary>
     public Color Col = Color.grey;
     private GUIStyle LabelStyle;

@@ -1,5 +1,5 @@
-// Stand-in for Unity's runtime services (Application, Time, Screen, Input, PlayerPrefs, Mathf,
-// Debug, Vector3, WaitForSeconds and the enums src/ names). Their state lives in Engine.cs.
+// Stand-in for Unity's runtime services (Application, Time, Screen, SleepTimeout, Input, PlayerPrefs,
+// Mathf, Debug, Vector3, WaitForSeconds and the enums src/ names). Their state lives in Engine.cs.
 using System;
 
 namespace UnityEngine
